@@ -1,0 +1,93 @@
+using System;
+
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+
+namespace TalvaVik
+{
+	[Activity (Label = "GenericActivity", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+	public class GenericActivity : Activity
+	{
+		protected override void OnCreate (Bundle savedInstanceState)
+		{
+			base.OnCreate (savedInstanceState);
+			Window.SetFlags (WindowManagerFlags.KeepScreenOn, WindowManagerFlags.KeepScreenOn);
+		}
+
+		public override bool OnCreateOptionsMenu (IMenu menu)
+		{
+			MenuInflater.Inflate (Resource.Menu.genericmenu, menu);
+			return base.OnCreateOptionsMenu (menu);
+		}
+
+		protected override void OnResume ()
+		{
+			if (Tools.CheckPassword (Memory.Password) == false) {
+				var activity = new Intent (this, typeof (Password));
+				this.StartActivity (activity);
+			}
+			base.OnResume ();
+		}
+
+		public override bool OnOptionsItemSelected (IMenuItem item)
+		{
+			Intent intent;
+			if (item.TitleFormatted.ToString () == GetString (Resource.String.menudashboard)) {
+				intent = new Intent (this, typeof (Dashboard));
+				intent.AddFlags (ActivityFlags.ReorderToFront);
+				this.StartActivity (intent);
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menusettings)) {
+				intent = new Intent (this, typeof (Preferences));
+				intent.AddFlags (ActivityFlags.ReorderToFront);
+				this.StartActivity (intent);
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menusadr)) {
+				intent = new Intent (this, typeof (MainActivity));
+				intent.AddFlags (ActivityFlags.ReorderToFront);
+				this.StartActivity (intent);
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menuhelp)) {
+				var uri = Android.Net.Uri.Parse (Memory.HelpUrl);
+				var intent2 = new Intent (Intent.ActionView, uri);
+				this.StartActivity (intent2);
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menucamera)) {
+				intent = new Intent (this, typeof (global::TalvaVik.Camera));
+				intent.AddFlags (ActivityFlags.ReorderToFront);
+				this.StartActivity (intent);
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menuconditions)) {
+				intent = new Intent (this, typeof (global::TalvaVik.HFR));
+				intent.AddFlags (ActivityFlags.ReorderToFront);
+				this.StartActivity (intent);
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menumeteo)) {
+				intent = new Intent (this, typeof (Meteo));
+				intent.AddFlags (ActivityFlags.ReorderToFront);
+				this.StartActivity (intent);
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menuallsky)) {
+				intent = new Intent (this, typeof (Allsky));
+				intent.AddFlags (ActivityFlags.ReorderToFront);
+				this.StartActivity (intent);
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menucw)) {
+				intent = new Intent (this, typeof (Cloudwatcher));
+				intent.AddFlags (ActivityFlags.ReorderToFront);
+				this.StartActivity (intent);
+			}
+			return base.OnOptionsItemSelected (item);
+		}
+
+		protected void AddActionBar ()
+		{
+			var toolbar = FindViewById<Toolbar> (Resource.Id.activity_main_toolbar);
+			toolbar.Title = Title;
+			SetActionBar (toolbar);
+		}
+
+		protected void SetActionBarTitle (string title)
+		{
+			var toolbar = FindViewById<Toolbar> (Resource.Id.activity_main_toolbar);
+			toolbar.Title = title;
+		}
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+namespace TalvaVik
+{
+    [Activity(Label = "Password", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+    public class Password : Activity
+    {
+        protected override void OnCreate(Bundle savedInstanceState) { base.OnCreate(savedInstanceState); 
+            
+            SetContentView(Resource.Layout.password);
+            // Get our button from the layout resource,
+            // and attach an event to it
+            Button btnSave = FindViewById<Button>(Resource.Id.btnSave);
+            btnSave.Click += new EventHandler(BtnSave_Click);
+            TextView textErrorPassword = FindViewById<TextView>(Resource.Id.textErrorPassword);
+            textErrorPassword.Visibility = ViewStates.Invisible;
+        }
+
+        private void BtnSave_Click(object sender, EventArgs e)
+        {
+            var passwordEntry = FindViewById<EditText>(Resource.Id.passwordEntry);
+            string pwd = passwordEntry.Text;
+            if (Tools.CheckPassword(pwd))
+            {
+                Memory.Password = pwd;
+                var activity2 = new Intent(this, typeof(MainActivity));
+                activity2.AddFlags(ActivityFlags.ReorderToFront);
+                this.StartActivity(activity2);
+            }
+            else
+            {
+                TextView textErrorPassword = FindViewById<TextView>(Resource.Id.textErrorPassword);
+                textErrorPassword.Visibility = ViewStates.Visible;
+                passwordEntry.Text = string.Empty;
+            }
+        }
+
+
+    }
+}
