@@ -21,7 +21,7 @@ namespace TalvaVik
 
 		public override bool OnCreateOptionsMenu (IMenu menu)
 		{
-			MenuInflater.Inflate (Resource.Menu.genericmenu, menu);
+			MenuInflater.Inflate (Resource.Menu.top_menus, menu);
 			return base.OnCreateOptionsMenu (menu);
 		}
 
@@ -37,39 +37,39 @@ namespace TalvaVik
 		public override bool OnOptionsItemSelected (IMenuItem item)
 		{
 			Intent intent;
-			if (item.TitleFormatted.ToString () == GetString (Resource.String.menudashboard)) {
+			if (item.TitleFormatted.ToString () == GetString (Resource.String.app_dashboard)) {
 				intent = new Intent (this, typeof (Dashboard));
 				intent.AddFlags (ActivityFlags.ReorderToFront);
 				this.StartActivity (intent);
-			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menusettings)) {
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.app_preferences)) {
 				intent = new Intent (this, typeof (Preferences));
 				intent.AddFlags (ActivityFlags.ReorderToFront);
 				this.StartActivity (intent);
-			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menusadr)) {
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.app_home)) {
 				intent = new Intent (this, typeof (MainActivity));
 				intent.AddFlags (ActivityFlags.ReorderToFront);
 				this.StartActivity (intent);
-			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menuhelp)) {
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.app_help)) {
 				var uri = Android.Net.Uri.Parse (Memory.HelpUrl);
 				var intent2 = new Intent (Intent.ActionView, uri);
 				this.StartActivity (intent2);
-			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menucamera)) {
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.app_camera)) {
 				intent = new Intent (this, typeof (global::TalvaVik.Camera));
 				intent.AddFlags (ActivityFlags.ReorderToFront);
 				this.StartActivity (intent);
-			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menuconditions)) {
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.app_hfr)) {
 				intent = new Intent (this, typeof (global::TalvaVik.HFR));
 				intent.AddFlags (ActivityFlags.ReorderToFront);
 				this.StartActivity (intent);
-			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menumeteo)) {
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.app_meteo)) {
 				intent = new Intent (this, typeof (Meteo));
 				intent.AddFlags (ActivityFlags.ReorderToFront);
 				this.StartActivity (intent);
-			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menuallsky)) {
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.app_allsky)) {
 				intent = new Intent (this, typeof (Allsky));
 				intent.AddFlags (ActivityFlags.ReorderToFront);
 				this.StartActivity (intent);
-			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.menucw)) {
+			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.app_cloudwatcher)) {
 				intent = new Intent (this, typeof (Cloudwatcher));
 				intent.AddFlags (ActivityFlags.ReorderToFront);
 				this.StartActivity (intent);
@@ -79,14 +79,14 @@ namespace TalvaVik
 
 		protected void AddActionBar ()
 		{
-			var toolbar = FindViewById<Toolbar> (Resource.Id.activity_main_toolbar);
+			var toolbar = FindViewById<Toolbar> (Resource.Id.toolbar);
 			toolbar.Title = Title;
 			SetActionBar (toolbar);
 		}
 
 		protected void SetActionBarTitle (string title)
 		{
-			var toolbar = FindViewById<Toolbar> (Resource.Id.activity_main_toolbar);
+			var toolbar = FindViewById<Toolbar> (Resource.Id.toolbar);
 			toolbar.Title = title;
 		}
 	}

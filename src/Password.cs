@@ -14,18 +14,18 @@ namespace TalvaVik
     {
         protected override void OnCreate(Bundle savedInstanceState) { base.OnCreate(savedInstanceState); 
             
-            SetContentView(Resource.Layout.password);
+            SetContentView(Resource.Layout.Password);
             // Get our button from the layout resource,
             // and attach an event to it
-            Button btnSave = FindViewById<Button>(Resource.Id.btnSave);
+            Button btnSave = FindViewById<Button>(Resource.Id.buttonPasswordSave);
             btnSave.Click += new EventHandler(BtnSave_Click);
-            TextView textErrorPassword = FindViewById<TextView>(Resource.Id.textErrorPassword);
+            TextView textErrorPassword = FindViewById<TextView>(Resource.Id.textViewPasswordError);
             textErrorPassword.Visibility = ViewStates.Invisible;
         }
 
         private void BtnSave_Click(object sender, EventArgs e)
         {
-            var passwordEntry = FindViewById<EditText>(Resource.Id.passwordEntry);
+            var passwordEntry = FindViewById<EditText>(Resource.Id.editTextPasswordPassword);
             string pwd = passwordEntry.Text;
             if (Tools.CheckPassword(pwd))
             {
@@ -36,7 +36,7 @@ namespace TalvaVik
             }
             else
             {
-                TextView textErrorPassword = FindViewById<TextView>(Resource.Id.textErrorPassword);
+                TextView textErrorPassword = FindViewById<TextView>(Resource.Id.textViewPasswordError);
                 textErrorPassword.Visibility = ViewStates.Visible;
                 passwordEntry.Text = string.Empty;
             }
