@@ -87,10 +87,12 @@ namespace Android.Content
 
 		public bool Commit ()
 		{
+			// Écrit à côté puis remplace : un lecteur d'un autre fil ne voit jamais un fichier à moitié écrit
 			Directory.CreateDirectory (Path.GetDirectoryName (path));
 			new XElement ("map", values.Select (p => p.Value is string
 				? new XElement ("string", new XAttribute ("name", p.Key), p.Value)
-				: new XElement (p.Value is int ? "int" : "boolean", new XAttribute ("name", p.Key), new XAttribute ("value", p.Value)))).Save (path);
+				: new XElement (p.Value is int ? "int" : "boolean", new XAttribute ("name", p.Key), new XAttribute ("value", p.Value)))).Save (path + ".new");
+			File.Move (path + ".new", path, true);
 			return true;
 		}
 	}

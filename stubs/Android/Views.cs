@@ -64,6 +64,8 @@ namespace Android.Views
 	{
 		internal readonly List<View> Children = new List<View> ();
 		public ViewGroup (Context context) : base (context) { }
+		public int ChildCount => Children.Count;
+		public View GetChildAt (int index) => Children [index];
 		public void AddView (View child) => Children.Add (child);
 		public void RemoveAllViews () => Children.Clear ();
 		internal override View Find (int id) => base.Find (id) ?? Children.Select (c => c.Find (id)).FirstOrDefault (v => v != null);
