@@ -92,8 +92,8 @@ namespace Android.App
 			while (stack.Count > 0 && (line = input.ReadLine ()) != null) {
 				var words = line.Trim ().Split (' ', 2);
 				var rest = words.Length > 1 ? words [1] : "";
-				if (words [0] == "wait")
-					Thread.Sleep (TimeSpan.FromSeconds (double.Parse (rest, CultureInfo.InvariantCulture)));
+				if (words [0] == "wait" && double.TryParse (rest, NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds))
+					Thread.Sleep (TimeSpan.FromSeconds (seconds));
 				lock (UiLock) {
 					try {
 						Command (stack [stack.Count - 1], words [0], rest);
