@@ -126,6 +126,11 @@ namespace TalvaVik
 				double.TryParse(HFRStr, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out HFR);
 
 				var pictureHFRStr = log.Substring(log.IndexOf("\\\"") + 2);
+				// Sans nom de fichier entre \" et \", pas d'image
+				if (pictureHFRStr.IndexOf("\\\"") < 4)
+				{
+					return;
+				}
 				pictureHFRStr = pictureHFRStr.Substring(0, pictureHFRStr.IndexOf("\\\"") - 4);
 
 				var picturePart = pictureHFRStr.Split('_');

@@ -24,7 +24,7 @@ namespace TalvaVik
                     var headers = response.Headers;
 
                     //**Parse result
-                    Encoding encoding = Encoding.ASCII;
+                    Encoding encoding = Encoding.UTF8;
                     using (StreamReader reader = new StreamReader(response.GetResponseStream(), encoding))
                     {
                         return JsonValue.Load(reader);

@@ -1,6 +1,6 @@
 // Remplacement de l'API web des journaux de l'observatoire, sur HttpListener, au-dessus d'un fichier
 // JSON (un tableau de lignes au format que lit SqlAPI). Il répond à ?observatoire=<n>&date=<yyyy-MM-dd HH:mm:ss>
-// par les lignes de cet observatoire à cette date ou après, les plus anciennes d'abord, en ASCII.
+// par les lignes de cet observatoire à cette date ou après, les plus anciennes d'abord, en UTF-8.
 // Le fichier est relu à chaque requête.
 // Usage : LogsServer <fichier.json> [préfixe, par défaut http://127.0.0.1:8080/]
 using System;
@@ -8,7 +8,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.Encodings.Web;
 using System.Text.Json;
+using System.Text.Unicode;
 
 namespace TalvaVik
 {
@@ -27,8 +29,8 @@ namespace TalvaVik
 					.Where (row => row.GetProperty ("observatoire").GetString () == query ["observatoire"]
 						&& string.CompareOrdinal (row.GetProperty ("heure").GetString (), query ["date"] ?? "") >= 0)
 					.OrderBy (row => row.GetProperty ("heure").GetString (), StringComparer.Ordinal);
-				// L'encodage par défaut écrit tout caractère hors ASCII en \uXXXX
-				var body = Encoding.ASCII.GetBytes (JsonSerializer.Serialize (rows));
+				// Les lettres accentuées partent telles quelles, en UTF-8
+				var body = Encoding.UTF8.GetBytes (JsonSerializer.Serialize (rows, new JsonSerializerOptions { Encoder = JavaScriptEncoder.Create (UnicodeRanges.All) }));
 				context.Response.ContentType = "application/json";
 				context.Response.OutputStream.Write (body);
 				context.Response.Close ();

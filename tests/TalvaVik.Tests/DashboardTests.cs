@@ -78,7 +78,7 @@ namespace TalvaVik.Tests
 		{
 			var now = DateTime.Now;
 			Serve (Row (now.AddMinutes (-2), "0", 0, "Ping"),
-				Row (now.AddMinutes (-10), "0", 3, "Clouds"),
+				Row (now.AddMinutes (-10), "0", 3, "Ciel voilé"),
 				Row (now.AddMinutes (-20), "0", 2, "Guiding lost"),
 				Row (now.AddMinutes (-25), "0", 1, "Image \"Luminance_11.fit\" HFR = 2,50"),
 				Row (now.AddMinutes (-30), "0", 1, "Image \"Red_3.fit\" HFR = 2,80"),
@@ -92,7 +92,7 @@ namespace TalvaVik.Tests
 				Assert.Equal ("Observatory 0", dashboard.FindViewById<Toolbar> (Resource.Id.toolbar).Title);
 				Assert.Equal ("Error", dashboard.FindViewById<TextView> (Resource.Id.textViewDashboardStatusGlobal).Text);
 				Assert.Equal (new [] { -40, -30, -25, -20, -10 }.Select (m => now.AddMinutes (m).ToString ("HH:mm:ss")).Zip (new [] {
-					"Sequence has started", "Image \\\"Red_3.fit\\\" HFR = 2,80", "Image \\\"Luminance_11.fit\\\" HFR = 2,50", "Guiding lost", "Clouds"
+					"Sequence has started", "Image \\\"Red_3.fit\\\" HFR = 2,80", "Image \\\"Luminance_11.fit\\\" HFR = 2,50", "Guiding lost", "Ciel voilé"
 				}, (heure, texte) => heure + " " + texte), Texts (dashboard, Resource.Id.tableLayoutDashboardStatus));
 
 				dashboard.FindViewById<Switch> (Resource.Id.switchDashboardFilterWarning).PerformClick ();

@@ -53,6 +53,8 @@ namespace TalvaVik.Tests
 			Process (1, Event_Status, "Image \\\"Luminance_12.fit\\\" HFR = 2,35");
 			Process (2, Event_Status, "Image \\\"Red_Ha_7.fit\\\" HFR = 3,05");
 			Process (3, Event_Status, "Image \\\"Luminance_3.fit\\\" HFR = 1,90");
+			// Sans nom de fichier entre guillemets, pas d'image
+			Process (4, Event_Status, "Autofocus HFR = 2,10");
 
 			Assert.Equal (new [] { " Luminance", " Red Ha" }, state.Pictures.Keys);
 			Assert.Equal (new [] { 3, 12 }, state.Pictures [" Luminance"].Select (p => p.Id));
