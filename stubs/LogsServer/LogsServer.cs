@@ -16,6 +16,9 @@ namespace TalvaVik
 {
 	public static class LogsServer
 	{
+		// Les lettres accentuées partent telles quelles, en UTF-8
+		static readonly JsonSerializerOptions utf8 = new JsonSerializerOptions { Encoder = JavaScriptEncoder.Create (UnicodeRanges.All) };
+
 		public static void Main (string[] args)
 		{
 			var listener = new HttpListener ();
@@ -29,8 +32,7 @@ namespace TalvaVik
 					.Where (row => row.GetProperty ("observatoire").GetString () == query ["observatoire"]
 						&& string.CompareOrdinal (row.GetProperty ("heure").GetString (), query ["date"] ?? "") >= 0)
 					.OrderBy (row => row.GetProperty ("heure").GetString (), StringComparer.Ordinal);
-				// Les lettres accentuées partent telles quelles, en UTF-8
-				var body = Encoding.UTF8.GetBytes (JsonSerializer.Serialize (rows, new JsonSerializerOptions { Encoder = JavaScriptEncoder.Create (UnicodeRanges.All) }));
+				var body = Encoding.UTF8.GetBytes (JsonSerializer.Serialize (rows, utf8));
 				context.Response.ContentType = "application/json";
 				context.Response.OutputStream.Write (body);
 				context.Response.Close ();
