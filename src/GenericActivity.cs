@@ -28,8 +28,8 @@ namespace TalvaVik
 		protected override void OnResume ()
 		{
 			if (Tools.CheckPassword (Memory.Password) == false) {
-				var activity = new Intent (this, typeof (Password));
-				this.StartActivity (activity);
+				var intent = new Intent (this, typeof (Password));
+				this.StartActivity (intent);
 			}
 			base.OnResume ();
 		}
@@ -51,14 +51,14 @@ namespace TalvaVik
 				this.StartActivity (intent);
 			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.app_help)) {
 				var uri = Android.Net.Uri.Parse (Memory.HelpUrl);
-				var intent2 = new Intent (Intent.ActionView, uri);
-				this.StartActivity (intent2);
+				intent = new Intent (Intent.ActionView, uri);
+				this.StartActivity (intent);
 			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.app_camera)) {
-				intent = new Intent (this, typeof (global::TalvaVik.Camera));
+				intent = new Intent (this, typeof (Camera));
 				intent.AddFlags (ActivityFlags.ReorderToFront);
 				this.StartActivity (intent);
 			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.app_hfr)) {
-				intent = new Intent (this, typeof (global::TalvaVik.HFR));
+				intent = new Intent (this, typeof (HFR));
 				intent.AddFlags (ActivityFlags.ReorderToFront);
 				this.StartActivity (intent);
 			} else if (item.TitleFormatted.ToString () == GetString (Resource.String.app_meteo)) {

@@ -30,9 +30,9 @@ namespace TalvaVik
             if (Tools.CheckPassword(pwd))
             {
                 Memory.Password = pwd;
-                var activity2 = new Intent(this, typeof(MainActivity));
-                activity2.AddFlags(ActivityFlags.ReorderToFront);
-                this.StartActivity(activity2);
+                var intent = new Intent(this, typeof(MainActivity));
+                intent.AddFlags(ActivityFlags.ReorderToFront);
+                this.StartActivity(intent);
             }
             else
             {
