@@ -21,11 +21,8 @@ namespace TalvaVik
             {
                 using (WebResponse response = request.GetResponse())
                 {
-                    var headers = response.Headers;
-
                     //**Parse result
-                    Encoding encoding = Encoding.UTF8;
-                    using (StreamReader reader = new StreamReader(response.GetResponseStream(), encoding))
+                    using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
                     {
                         return JsonValue.Load(reader);
                     }
