@@ -121,7 +121,7 @@ namespace TalvaVik
 			// Manage HOCUS FOCUS 
 			if (log.IndexOf(SGP_HFR) >= 0)
 			{
-				var HFRStr = log.Substring(log.IndexOf(SGP_HFR) + 5).Replace(".", "").Replace(",", ".");
+				var HFRStr = log.Substring(log.IndexOf(SGP_HFR) + SGP_HFR.Length).Replace(".", "").Replace(",", ".");
 				double HFR;
 				double.TryParse(HFRStr, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out HFR);
 
@@ -170,7 +170,7 @@ namespace TalvaVik
 			}
 
 
-			//  3. Compute LastLogiDatetime
+			//  3. Compute LastLogDateTime
 			if (log.heure > _lastLogDateTime)
 			{
 				_lastLogDateTime = log.heure;
@@ -242,7 +242,6 @@ namespace TalvaVik
 
 		private bool IsInCollection(Tools.Observatory_Event_struct log)
 		{
-			var result = false;
 			foreach (var logEvent in _LogEvents)
 			{
 				if (logEvent.heure == log.heure && logEvent.observatoire == log.observatoire && logEvent.type == log.type && logEvent.phase == log.phase && logEvent.texte == log.texte)
@@ -250,7 +249,7 @@ namespace TalvaVik
 					return true;
 				}
 			}
-			return result;
+			return false;
 		}
 
 		private void SortLogEventsByDate()
