@@ -9,10 +9,10 @@ namespace TalvaVik
 	{
 
 		private static string password = "";
-		private static int observatoire = 0;
-		private static int timeout = 180000;  //  3min
-		private static int refresh = 5000;  //  5 s
-		private static int history = 12;  //  12 h
+		private static int observatoire = default_observatoire;
+		private static int timeout = default_Timeout;
+		private static int refresh = default_Refresh;
+		private static int history = default_History;
 		const int default_mediavolume = 100;  //  100 %
 		const int default_Timeout = 180000;  //  3 min 00 s
 		const int default_Refresh = 5000;    //  5 sec
@@ -32,11 +32,11 @@ namespace TalvaVik
 		private static string helpurl = "QZTgOLhnc/UfR+4plzrTb6aOTD2LP+QW9skKDWzswLJkFdMfKhIgXRqc2tvXxCJK";
 		private static string hash_password = "A755E6CF6DE6CB18055AF5687CB55F568BFA16D44B74C1F518773EC945FF7A86";
 		private static string home;
-		private static int mediavolume = 100;
-		private static int warningalarm = 1;
-		private static int warningendsequence = 1;
-		private static int notifications = 0;
-		private static int autolog = 0;
+		private static int mediavolume = default_mediavolume;
+		private static int warningalarm = default_warningalarm;
+		private static int warningendsequence = default_warningendsequence;
+		private static int notifications = default_notifications;
+		private static int autolog = default_autolog;
 		private static string alarmUri = "";
 
 		public static string AlarmeUri
